@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using KuNoMail_WindowsClient_Installer.Functions;
+using Xunit;
+
+namespace KuNoMail_WindowsClient_Installer.Tests
+{
+    public class FunctionsTests
+    {
+        [Fact]
+        public void WriteToLogFile_WritesClassMethodAndMessage_AlsoWithoutException()
+        {
+            string logFile = Path.Combine(RunTime.__applicationLogFilePath, "KuNoMail_WindowsClient_Installer.log");
+            string method = "m" + Guid.NewGuid().ToString("N");
+
+            ErrorHandling._writeToLogFile("LogTest", method, new InvalidOperationException("kaputt"));
+            ErrorHandling._writeToLogFile("LogTest", method + "_null", null);
+
+            string[] lines = File.ReadAllLines(logFile);
+            Assert.Contains(lines, l => l.Contains("LogTest") && l.Contains(method + " ") && l.Contains("kaputt"));
+            Assert.Contains(lines, l => l.Contains("LogTest") && l.Contains(method + "_null"));
+        }
+
+        [Fact]
+        public void Validation_Rules()
+        {
+            string g1 = Guid.NewGuid().ToString(), g2 = Guid.NewGuid().ToString();
+            Assert.True(Validation._isGUIDs(g1 + ";" + g2 + ";", ';'));
+            Assert.False(Validation._isGUIDs(g1 + ";;" + g2, ';'));
+            Assert.True(Validation._isBool("Ja") && Validation._isBool("off") && Validation._isBool("1"));
+            Assert.False(Validation._isBool("yes"));
+            Assert.True(Validation._isNumeric("42"));
+            Assert.False(Validation._isNumeric("vier"));
+            Assert.True(Validation._isValidEmail("kunde@example.org"));
+            Assert.False(Validation._isValidEmail("Kunde <kunde@example.org>"));
+        }
+    }
+}
