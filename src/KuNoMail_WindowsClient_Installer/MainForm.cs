@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -21,8 +22,8 @@ namespace KuNoMail_WindowsClient_Installer
         private string __installFolder;
 
         // constance
-        private readonly string __installPackageURL = "https://www.mailclient-downloads.example/downloads/installpackage.zip";
-        private readonly string __installPackageINF = "https://www.mailclient-downloads.example/downloads/installpackage.inf";
+        private readonly string __installPackageURL = ConfigurationManager.AppSettings["__installPackageURL"];
+        private readonly string __installPackageINF = ConfigurationManager.AppSettings["__installPackageINF"];
 
         // constructor
         public MainForm()
