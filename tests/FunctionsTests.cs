@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.IO.Compression;
+using Microsoft.Win32;
 using KuNoMail_WindowsClient_Installer.Functions;
 using Xunit;
 
@@ -19,6 +21,32 @@ namespace KuNoMail_WindowsClient_Installer.Tests
             string[] lines = File.ReadAllLines(logFile);
             Assert.Contains(lines, l => l.Contains("LogTest") && l.Contains(method + " ") && l.Contains("kaputt"));
             Assert.Contains(lines, l => l.Contains("LogTest") && l.Contains(method + "_null"));
+        }
+
+        [Fact]
+        public void UnzipFile_RefusesEntryOutsideTarget()
+        {
+            string folder = MainFormTests.NewFolder();
+            string zipPath = Path.Combine(folder, "climb.zip");
+            using (ZipArchive zip = ZipFile.Open(zipPath, ZipArchiveMode.Create))
+                zip.CreateEntry("../x").Open().Close();
+
+            Assert.False(IO._unzipFile(zipPath, Path.Combine(folder, "target"), null, 0, 100));
+            Assert.False(File.Exists(Path.Combine(folder, "x")));
+        }
+
+        [Fact]
+        public void Registry_ValueRoundTrips_AndClearRemovesKuNoMailButKeepsFenraTra()
+        {
+            MainFormTests.KeepingInstallFolder(() =>
+            {
+                Assert.True(SystemFunctions._createHKCU("Test", "Name", "Wert"));
+                Assert.Equal("Wert", SystemFunctions._getHKCUValue("Test", "Name"));
+
+                Assert.True(SystemFunctions._clearKuNoMailHKCU());
+                Assert.Null(Registry.CurrentUser.OpenSubKey(@"FenraTra\KuNoMAIL"));
+                Assert.NotNull(Registry.CurrentUser.OpenSubKey("FenraTra"));
+            });
         }
 
         [Fact]

@@ -39,7 +39,7 @@ namespace KuNoMail_WindowsClient_Installer
                 Height = 388;
                 textBoxInstallationFolder.Text = SystemFunctions._getHKCUValue("Installation", "InstallFolder");
                 if (string.IsNullOrEmpty(textBoxInstallationFolder.Text))
-                    textBoxInstallationFolder.Text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), @"FenraTra\KuNoMail\");
+                    textBoxInstallationFolder.Text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "FenraTra", "KuNoMail" + Path.DirectorySeparatorChar);
 
                 using (WebClient wc = new WebClient())
                     textBoxReleaseNotes.Text = wc.DownloadString(new Uri(__installPackageINF));
@@ -118,7 +118,7 @@ namespace KuNoMail_WindowsClient_Installer
 
                                 if (dr_clearEMails == DialogResult.Yes)
                                 {
-                                    fileList = IO._getStringArrayFileNames(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), @"FenraTra\KuNoMAIL\EMails"), SearchOption.AllDirectories, "*.*");
+                                    fileList = IO._getStringArrayFileNames(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "FenraTra", "KuNoMAIL", "EMails"), SearchOption.AllDirectories, "*.*");
                                     if (fileList != null && fileList.Length > 0)
                                     {
                                         foreach (string file in fileList)
@@ -132,7 +132,7 @@ namespace KuNoMail_WindowsClient_Installer
                                             IO._deleteFile(file);
                                         }
                                     }
-                                    IO._deleteFolder(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), @"FenraTra\KuNoMAIL\EMails"));
+                                    IO._deleteFolder(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "FenraTra", "KuNoMAIL", "EMails"));
                                     deInstallationOK = SystemFunctions._clearKuNoMailHKCU();
                                 }
                                 IO._deleteFolder(__installFolder);
@@ -238,6 +238,7 @@ namespace KuNoMail_WindowsClient_Installer
 
                                     Process.Start(Path.Combine(__installFolder, "KuNoMail_WindowsClient.exe"));
                                     System.Threading.Thread.Sleep(1000);
+                                    Enabled = true;
                                     Close();
                                 }
                                 else
@@ -268,7 +269,7 @@ namespace KuNoMail_WindowsClient_Installer
             if (folderBrowserDialogInstallation.ShowDialog() == DialogResult.OK)
                 textBoxInstallationFolder.Text = folderBrowserDialogInstallation.SelectedPath;
             else
-                textBoxInstallationFolder.Text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), @"FenraTra\KuNoMail\");
+                textBoxInstallationFolder.Text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "FenraTra", "KuNoMail" + Path.DirectorySeparatorChar);
         }
         private void labelReleaseNotes_Click(object sender, EventArgs e)
         {
@@ -332,20 +333,20 @@ namespace KuNoMail_WindowsClient_Installer
 
                 if (checkBoxNewInstallation.Checked)
                 {
-                    IO._deleteFile(Path.Combine(__installFolder, @"Config\kunomail.cfg"));
-                    IO._deleteFile(Path.Combine(__installFolder, @"Config\emailState.cfg"));
-                    IO._deleteFile(Path.Combine(__installFolder, @"Config\usersettings.cfg"));
+                    IO._deleteFile(Path.Combine(__installFolder, "Config", "kunomail.cfg"));
+                    IO._deleteFile(Path.Combine(__installFolder, "Config", "emailState.cfg"));
+                    IO._deleteFile(Path.Combine(__installFolder, "Config", "usersettings.cfg"));
                 }
 
-                files = Directory.GetDirectories(Path.Combine(__installFolder, @"Themes\Assistent"), "*.*", SearchOption.TopDirectoryOnly);
+                files = Directory.GetDirectories(Path.Combine(__installFolder, "Themes", "Assistent"), "*.*", SearchOption.TopDirectoryOnly);
                 if (files != null && files.Length > 0)
                     foreach (string folder in files)
                     {
                         if (!string.IsNullOrEmpty(folder))
                         {
-                            if (folder.IndexOf(@"\") > 0)
+                            if (folder.LastIndexOf(Path.DirectorySeparatorChar) > 0)
                             {
-                                _prepareGIFs(folder.Substring(folder.LastIndexOf(@"\") + 1), progressBarState.Value, progressBarState.Value + (progressbarEndValue - progressbarStartValue) / files.Length);
+                                _prepareGIFs(Path.GetFileName(folder), progressBarState.Value, progressBarState.Value + (progressbarEndValue - progressbarStartValue) / files.Length);
                                 objCountProgress++;
                                 progressbarValue = (objCountProgress * 100) / files.Length;
                                 progressbarValue = progressbarValue / (100 / (progressbarEndValue - progressbarStartValue));
@@ -372,13 +373,13 @@ namespace KuNoMail_WindowsClient_Installer
                 if (!string.IsNullOrEmpty(filePath) && IO._existFile(filePath))
                 {
                     folderPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-                    IWshRuntimeLibrary.IWshShortcut MyShortcut = (IWshRuntimeLibrary.IWshShortcut)WshShell.CreateShortcut(folderPath + @"\KuNoMAIL.lnk");
+                    IWshRuntimeLibrary.IWshShortcut MyShortcut = (IWshRuntimeLibrary.IWshShortcut)WshShell.CreateShortcut(Path.Combine(folderPath, "KuNoMAIL.lnk"));
                     MyShortcut.Arguments = "";
                     MyShortcut.TargetPath = filePath;
                     MyShortcut.WindowStyle = 1;
                     MyShortcut.Description = "KuNoMAIL Windows Client";
-                    MyShortcut.WorkingDirectory = filePath.Substring(0, filePath.LastIndexOf(@"\"));
-                    MyShortcut.IconLocation = filePath.Substring(0, filePath.LastIndexOf(@"\")) + @"\icon.ico";
+                    MyShortcut.WorkingDirectory = Path.GetDirectoryName(filePath);
+                    MyShortcut.IconLocation = Path.Combine(Path.GetDirectoryName(filePath), "icon.ico");
                     MyShortcut.Save();
                 }
             }
@@ -402,13 +403,13 @@ namespace KuNoMail_WindowsClient_Installer
                     IO._createFolder(folderPath);
                     if (Directory.Exists(folderPath))
                     {
-                        IWshRuntimeLibrary.IWshShortcut MyShortcut = (IWshRuntimeLibrary.IWshShortcut)WshShell.CreateShortcut(folderPath + @"\KuNoMAIL.lnk");
+                        IWshRuntimeLibrary.IWshShortcut MyShortcut = (IWshRuntimeLibrary.IWshShortcut)WshShell.CreateShortcut(Path.Combine(folderPath, "KuNoMAIL.lnk"));
                         MyShortcut.Arguments = "";
                         MyShortcut.TargetPath = filePath;
                         MyShortcut.WindowStyle = 1;
                         MyShortcut.Description = "KuNoMAIL Windows Client";
-                        MyShortcut.WorkingDirectory = filePath.Substring(0, filePath.LastIndexOf(@"\"));
-                        MyShortcut.IconLocation = filePath.Substring(0, filePath.LastIndexOf(@"\")) + @"\icon.ico";
+                        MyShortcut.WorkingDirectory = Path.GetDirectoryName(filePath);
+                        MyShortcut.IconLocation = Path.Combine(Path.GetDirectoryName(filePath), "icon.ico");
                         MyShortcut.Save();
                     }
                 }
@@ -433,7 +434,7 @@ namespace KuNoMail_WindowsClient_Installer
             int objCountProgress = 0;
             try
             {
-                fileList = IO._getStringArrayFileNames(Path.Combine(__installFolder, @"Themes\Assistent", assistentName), SearchOption.TopDirectoryOnly, "*.gif");
+                fileList = IO._getStringArrayFileNames(Path.Combine(__installFolder, "Themes", "Assistent", assistentName), SearchOption.TopDirectoryOnly, "*.gif");
                 if (fileList != null && fileList.Length > 0)
                 {
                     foreach (string file in fileList)

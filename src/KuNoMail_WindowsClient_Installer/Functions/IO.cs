@@ -565,7 +565,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
                             // Integer progress from 0 to 100. Example: entry 3 of 12 gives 300 /
                             // 12 = 25.
                             tempPercent = (tempCounter * 100) / zip.Entries.Count;
-                            tempFileName = Path.GetFullPath(Path.Combine(unzipFilePath, entry.FullName.Replace("/", @"\")));
+                            tempFileName = Path.GetFullPath(Path.Combine(unzipFilePath, entry.FullName.Replace("/", Path.DirectorySeparatorChar.ToString())));
                             // Rejects entries whose resolved path escapes the target folder, such
                             // as entries containing "..". The exception aborts the whole
                             // extraction, and it returns false.
@@ -573,7 +573,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
                             {
                                 throw new IOException("Zip entry '" + entry.FullName + "' lies outside the target folder.");
                             }
-                            tempFileDirectory = tempFileName.Substring(0, tempFileName.LastIndexOf("\\"));
+                            tempFileDirectory = Path.GetDirectoryName(tempFileName);
                             _createFolder(tempFileDirectory);
                             // Every entry's folder gets FullControl for these four well-known
                             // SIDs, repeated once per entry.
