@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Windows.Forms;
 using Microsoft.Win32;
 using KuNoMail_WindowsClient_Installer.Functions;
 using Xunit;
@@ -33,6 +34,31 @@ namespace KuNoMail_WindowsClient_Installer.Tests
 
             Assert.False(IO._unzipFile(zipPath, Path.Combine(folder, "target"), null, 0, 100));
             Assert.False(File.Exists(Path.Combine(folder, "x")));
+        }
+
+        [Fact]
+        public void UnzipFile_ExtractsWhateverTheProgressBarsRange()
+        {
+            string folder = MainFormTests.NewFolder();
+            string zipPath = Path.Combine(folder, "package.zip");
+            using (ZipArchive zip = ZipFile.Open(zipPath, ZipArchiveMode.Create))
+                zip.CreateEntry("Config/kunomail.cfg").Open().Close();
+
+            Assert.True(IO._unzipFile(zipPath, Path.Combine(folder, "same"), new ProgressBar(), 50, 50));
+            Assert.True(IO._unzipFile(zipPath, Path.Combine(folder, "wide"), new ProgressBar { Maximum = 300 }, 0, 300));
+            Assert.True(File.Exists(Path.Combine(folder, "wide", "Config", "kunomail.cfg")));
+        }
+
+        [Fact]
+        public void CopyFolder_CopiesSubfolders_AndFailsWhenOneCannotBeCopied()
+        {
+            string folder = MainFormTests.NewFolder();
+            Directory.CreateDirectory(Path.Combine(folder, "from", "Config"));
+            File.WriteAllText(Path.Combine(folder, "from", "Config", "kunomail.cfg"), "neu");
+
+            Assert.True(IO._copyFolder(Path.Combine(folder, "from"), Path.Combine(folder, "to"), false));
+            Assert.Equal("neu", File.ReadAllText(Path.Combine(folder, "to", "Config", "kunomail.cfg")));
+            Assert.False(IO._copyFolder(Path.Combine(folder, "from"), Path.Combine(folder, "to"), false));
         }
 
         [Fact]

@@ -137,13 +137,13 @@ namespace KuNoMail_WindowsClient_Installer
                                 }
                                 IO._deleteFolder(__installFolder);
 
-                                if (!Directory.Exists(__installFolder) || (!Directory.Exists(__installFolder + @"\Config") && !IO._existFile(__installFolder + @"\KuNoMail_WindowsClient.exe")))
+                                if (!Directory.Exists(__installFolder) || (!Directory.Exists(Path.Combine(__installFolder, "Config")) && !IO._existFile(Path.Combine(__installFolder, "KuNoMail_WindowsClient.exe"))))
                                 {
                                     progressBarState.Value = 95;
                                     progressBarState.Refresh();
                                     IO._deleteFile(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "KuNoMAIL.lnk"));
                                     IO._deleteFile(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonStartMenu), "Programs", "KuNoMAIL"), "KuNoMAIL.lnk"));
-                                    deInstallationOK = true;
+                                    deInstallationOK = deInstallationOK || dr_clearEMails != DialogResult.Yes;
                                 }
                                 progressBarState.Value = 100;
                                 progressBarState.Refresh();
@@ -349,7 +349,7 @@ namespace KuNoMail_WindowsClient_Installer
                                 _prepareGIFs(Path.GetFileName(folder), progressBarState.Value, progressBarState.Value + (progressbarEndValue - progressbarStartValue) / files.Length);
                                 objCountProgress++;
                                 progressbarValue = (objCountProgress * 100) / files.Length;
-                                progressbarValue = progressbarValue / (100 / (progressbarEndValue - progressbarStartValue));
+                                progressbarValue = progressbarValue * (progressbarEndValue - progressbarStartValue) / 100;
                                 if ((progressbarStartValue + progressbarValue) < progressbarEndValue)
                                 {
                                     progressBarState.Value = progressbarStartValue + progressbarValue;
@@ -359,6 +359,7 @@ namespace KuNoMail_WindowsClient_Installer
                             }
                         }
                     }
+                result = true;
             }
             catch (Exception ex) { ErrorHandling._writeToLogFile("KuNoMail_WindowsClient_Installer", "_cleanUpKuNoMAIL", ex); }
             return result;
@@ -441,7 +442,7 @@ namespace KuNoMail_WindowsClient_Installer
                     {
                         objCountProgress++;
                         progressbarValue = (objCountProgress * 100) / fileList.Length;
-                        progressbarValue = progressbarValue / (100 / (progressbarEndValue - progressbarStartValue));
+                        progressbarValue = progressbarValue * (progressbarEndValue - progressbarStartValue) / 100;
                         if ((progressbarStartValue + progressbarValue) < progressbarEndValue)
                         {
                             progressBarState.Value = progressbarStartValue + progressbarValue;
@@ -474,6 +475,7 @@ namespace KuNoMail_WindowsClient_Installer
                                         {
                                             queryCount++;
                                             imageFrame.Save(Path.Combine(folderPath, queryCount.ToString() + ".png"), ImageFormat.Png);
+                                            imageFrame.Dispose();
                                             if (!IO._existFile(Path.Combine(folderPath, queryCount.ToString() + ".png")))
                                             {
                                                 IO._deleteFolder(folderPath);
@@ -482,6 +484,7 @@ namespace KuNoMail_WindowsClient_Installer
                                         }
                                     }
                                 }
+                                image.Dispose();
                             }
                         }
                     }

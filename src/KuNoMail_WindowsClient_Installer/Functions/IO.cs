@@ -382,6 +382,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
         {
             Boolean tempReturn = false;
             FileInfo fileInfo = null;
+            FileStream outputStream = null;
             try
             {
                 if ((filePath != null) && (filePath.Trim() != ""))
@@ -391,7 +392,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
                     {
                         fileInfo.Delete();
                     }
-                    FileStream outputStream = new FileStream(fileInfo.FullName, FileMode.Create);
+                    outputStream = new FileStream(fileInfo.FullName, FileMode.Create);
                     if (fileStream != null)
                     {
                         fileStream.CopyTo(outputStream);
@@ -407,6 +408,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
             {
                 tempReturn = false;
             } finally{
+                if (outputStream != null) outputStream.Dispose();
                 fileInfo = null;
             }
             return tempReturn;
@@ -490,7 +492,10 @@ namespace KuNoMail_WindowsClient_Installer.Functions
 
                         foreach (DirectoryInfo subDirectory in directoryInfoArray)
                         {
-                            _copyFolder(subDirectory.FullName, System.IO.Path.Combine(toPath, subDirectory.Name), overWrite);
+                            if (!_copyFolder(subDirectory.FullName, System.IO.Path.Combine(toPath, subDirectory.Name), overWrite))
+                            {
+                                throw new IOException("Folder '" + subDirectory.FullName + "' could not be copied.");
+                            }
                         }
                     }
 
@@ -575,7 +580,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
                             }
                             tempFileDirectory = Path.GetDirectoryName(tempFileName);
                             _createFolder(tempFileDirectory);
-                            // Every entry's folder gets FullControl for these four well-known
+                            // Every entry's folder gets ReadAndExecute for these four well-known
                             // SIDs, repeated once per entry.
                             _setFolderPermission(tempFileDirectory, new SecurityIdentifier(WellKnownSidType.LocalSid, null));
                             _setFolderPermission(tempFileDirectory, new SecurityIdentifier(WellKnownSidType.SelfSid, null));
@@ -596,11 +601,8 @@ namespace KuNoMail_WindowsClient_Installer.Functions
                             if (progressbar != null)
                             {
                                 // Scales the percent to the bar's range. Example: range 20..70
-                                // gives 100 / 50 = 2, so 25% becomes 12. The integer division 100
-                                // / range is 0 when the range exceeds 100, and is undefined when
-                                // start equals end; the resulting exception is caught and logged,
-                                // and the method returns false.
-                                tempPercent = tempPercent / (100 / (progressbarEndValue - progressbarStartValue));
+                                // gives 25 * 50 / 100, so 25% becomes 12.
+                                tempPercent = tempPercent * (progressbarEndValue - progressbarStartValue) / 100;
                                 // The bar is never set to the end value itself; reaching the end
                                 // is left to the caller.
                                 if ((progressbarStartValue + tempPercent) < progressbarEndValue)
@@ -631,7 +633,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
         }
 
         /// <summary>
-        /// Erteilt alle Rechte am angegebenen Ordner.
+        /// Erteilt Lese- und Ausführungsrechte am angegebenen Ordner.
         /// </summary>
         /// <param name="folderPath">Dateipfad zum Ordner.</param>
         /// <param name="securityIdentifier">SecurityIdentifier.</param>
@@ -651,7 +653,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
 
                     var fileSystemAccessRule = new FileSystemAccessRule(
                           securityIdentifier,
-                          FileSystemRights.FullControl,
+                          FileSystemRights.ReadAndExecute,
                           InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
                           PropagationFlags.NoPropagateInherit,
                           AccessControlType.Allow);
@@ -660,7 +662,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
 
                     var directoryInfo3 = new DirectoryInfo(folderPath);
                     var directorySecurity3 = directoryInfo3.GetAccessControl();
-                    directorySecurity3.AddAccessRule(new FileSystemAccessRule(securityIdentifier, FileSystemRights.FullControl, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+                    directorySecurity3.AddAccessRule(new FileSystemAccessRule(securityIdentifier, FileSystemRights.ReadAndExecute, InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
                     directoryInfo3.SetAccessControl(directorySecurity3);
                 }
             }

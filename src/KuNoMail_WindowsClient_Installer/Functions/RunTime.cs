@@ -35,6 +35,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
                 tempProcess.StartInfo.UseShellExecute = true;
                 tempProcess.StartInfo.Verb = "runas";
                 tempProcess.Start();
+                tempProcess.Dispose();
             }
         }
 

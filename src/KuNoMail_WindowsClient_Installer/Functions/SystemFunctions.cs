@@ -27,12 +27,15 @@ namespace KuNoMail_WindowsClient_Installer.Functions
                     foreach (ManagementObject mo in tempManagementObjectCollection)
                     {
                         tempReturn = mo["SerialNumber"].ToString();
+                        mo.Dispose();
                     }
                 }
             }
             catch { }
             finally
             {
+                if (tempManagementObjectCollection != null) tempManagementObjectCollection.Dispose();
+                tempManagementObjectSearcher.Dispose();
                 tempManagementObjectSearcher = null;
                 tempManagementObjectCollection = null;
             }
@@ -51,21 +54,24 @@ namespace KuNoMail_WindowsClient_Installer.Functions
             {
                 if ((!String.IsNullOrEmpty(key)) && (!String.IsNullOrEmpty(name)) && (!String.IsNullOrEmpty(value)))
                 {
-                    if (Registry.CurrentUser.OpenSubKey(@"FenraTra") == null)
+                    using (RegistryKey existingKey = Registry.CurrentUser.OpenSubKey(@"FenraTra"))
+                    if (existingKey == null)
                     {
                         registryKey = Registry.CurrentUser.CreateSubKey(@"FenraTra");
                         registryKey.Flush();
                         registryKey.Close();
                         registryKey = null;
                     }
-                    if (Registry.CurrentUser.OpenSubKey(@"FenraTra\KuNoMAIL") == null)
+                    using (RegistryKey existingKey = Registry.CurrentUser.OpenSubKey(@"FenraTra\KuNoMAIL"))
+                    if (existingKey == null)
                     {
                         registryKey = Registry.CurrentUser.CreateSubKey(@"FenraTra\KuNoMAIL");
                         registryKey.Flush();
                         registryKey.Close();
                         registryKey = null;
                     }
-                    if (Registry.CurrentUser.OpenSubKey(@"FenraTra\KuNoMAIL\" + key) == null)
+                    using (RegistryKey existingKey = Registry.CurrentUser.OpenSubKey(@"FenraTra\KuNoMAIL\" + key))
+                    if (existingKey == null)
                     {
                         registryKey = Registry.CurrentUser.CreateSubKey(@"FenraTra\KuNoMAIL\" + key);
                         registryKey.Flush();
@@ -144,6 +150,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
             }
             finally
             {
+                if (registryKey != null) registryKey.Close();
                 registryKey = null;
             }
             return tempReturn;
@@ -174,6 +181,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
             }
             finally
             {
+                if (registryKey != null) registryKey.Close();
                 registryKey = null;
             }
             return tempReturn;
@@ -193,7 +201,8 @@ namespace KuNoMail_WindowsClient_Installer.Functions
                 if (registryKey != null)
                 {
                     registryKey.DeleteSubKeyTree(@"KuNoMAIL");
-                    tempReturn = (registryKey.OpenSubKey(@"KuNoMAIL") == null);
+                    using (RegistryKey remainingKey = registryKey.OpenSubKey(@"KuNoMAIL"))
+                        tempReturn = (remainingKey == null);
                 }
             }
             catch (Exception exception)
@@ -203,6 +212,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
             }
             finally
             {
+                if (registryKey != null) registryKey.Close();
                 registryKey = null;
             }
             return tempReturn;
