@@ -291,7 +291,7 @@ namespace KuNoMail_WindowsClient_Installer
             this.MinimizeBox = false;
             this.Name = "MainForm";
             this.Text = "KuNoMAIL für Windows";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.panelLeft.ResumeLayout(false);
             this.panelRight.ResumeLayout(false);
             this.panelRight.PerformLayout();

@@ -32,7 +32,7 @@ namespace KuNoMail_WindowsClient_Installer
         }
 
         // private event functions
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             try
             {
