@@ -164,7 +164,6 @@ namespace KuNoMail_WindowsClient_Installer
             {
                 fileList = null;
                 procList = null;
-                procList = null;
                 Enabled = true;
                 UseWaitCursor = false;
             }
