@@ -648,8 +648,6 @@ namespace KuNoMail_WindowsClient_Installer.Functions
                     // Get the current DirectorySecurity object that represents the 
                     // discretionary access control list (DACL) and system access control list (SACL) entries for the directory.
                     var directorySecurity = directoryInfo.GetAccessControl();
-                    // Get the SID value of the current Windows user who is executing.
-                    WindowsIdentity wi = WindowsIdentity.GetCurrent();
 
                     var fileSystemAccessRule = new FileSystemAccessRule(
                           securityIdentifier,

@@ -53,8 +53,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
             {
                 if ((expression != null) && (expression.Trim() != ""))
                 {
-                    double retNum;
-                    retNum = Convert.ToDouble(expression);
+                    Convert.ToDouble(expression);
                     tempReturn = true;
                 }
             }
@@ -76,7 +75,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
             {
                 if ((expression != null) && (expression.Trim() != ""))
                 {
-                    Guid guid= new Guid(expression);
+                    new Guid(expression);
                     tempReturn = true;
                 }
             }
@@ -141,8 +140,7 @@ namespace KuNoMail_WindowsClient_Installer.Functions
                 {
                     try
                     {
-                        DateTime retDateTime;
-                        retDateTime = DateTime.Parse(expression);
+                        DateTime.Parse(expression);
                         tempReturn = true;
                     }
                     catch { }
